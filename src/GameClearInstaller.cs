@@ -45,10 +45,10 @@ public class GameClearInstaller : MonoInstaller
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// The write barrier keeps the native garbage collector aware of the new reference; a
 			// null value is stored as zero.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_videoPlayer)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (IntPtr)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_videoPlayer)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -61,8 +61,8 @@ public class GameClearInstaller : MonoInstaller
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_nextStage)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (IntPtr)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_nextStage)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -75,8 +75,8 @@ public class GameClearInstaller : MonoInstaller
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_unlockStages)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (IntPtr)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_unlockStages)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -89,8 +89,8 @@ public class GameClearInstaller : MonoInstaller
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_bgm)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (IntPtr)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_bgm)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -103,8 +103,8 @@ public class GameClearInstaller : MonoInstaller
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__camera)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (IntPtr)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__camera)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -112,21 +112,21 @@ public class GameClearInstaller : MonoInstaller
 	{
 		// The result is discarded; this only throws early when the wrapper has no native object.
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr value = default;
+		IntPtr exceptionPtr = default;
 		// Dispatches through the object's virtual slot, so a native override of InstallBindings
 		// runs instead of this class's own entry.
-		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref value);
-		// Rethrows, as a managed exception, any native exception reported through value.
-		Il2CppException.RaiseExceptionIfNecessary(value);
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exceptionPtr);
+		// Rethrows, as a managed exception, any native exception reported through exceptionPtr.
+		Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
 	}
 
 	public unsafe void Play()
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr value = default;
+		IntPtr exceptionPtr = default;
 		// Calls the method directly, with no virtual lookup.
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Play_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref value);
-		Il2CppException.RaiseExceptionIfNecessary(value);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Play_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exceptionPtr);
+		Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
 	}
 
 	/// <summary>
@@ -135,9 +135,9 @@ public class GameClearInstaller : MonoInstaller
 	public unsafe GameClearInstaller()
 		: this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<GameClearInstaller>.NativeClassPtr))
 	{
-		IntPtr value = default;
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref value);
-		Il2CppException.RaiseExceptionIfNecessary(value);
+		IntPtr exceptionPtr = default;
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exceptionPtr);
+		Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
 	}
 
 	static GameClearInstaller()
